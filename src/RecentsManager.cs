@@ -16,7 +16,7 @@ namespace Remote_Operator
 
         const int maxNumOfRecents = 9;
 
-        private static string basePath => Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Unitronics"), "Remote Operator");
+        private static string basePath => Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Kestrelsoft"), "Remote Operator");
 
         public static event EventHandler OnRecentsUpdate;
 

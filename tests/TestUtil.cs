@@ -1,0 +1,81 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Remote_Operator.Tests
+{
+    /// <summary>Helpers the UI tests share: pumping the message loop, reaching private members, free ports.</summary>
+    static class TestUtil
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>Runs the Windows Forms message loop until the condition holds; false on time-out.</summary>
+        public static bool Pump(Func<bool> until, int timeoutMs = 10000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!until())
+            {
+                if (watch.ElapsedMilliseconds > timeoutMs) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            Type type = target as Type ?? target.GetType();
+            var m = type.GetMethods(All).First(x => x.Name == method && x.GetParameters().Length == args.Length);
+            return m.Invoke(target is Type ? null : target, args);
+        }
+
+        public static T Get<T>(object target, string field)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(field, All);
+                if (f != null) return (T)f.GetValue(target);
+            }
+            throw new MissingFieldException(field);
+        }
+
+        public static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        /// <summary>
+        /// Answers every modal form (message boxes, dialogs) that opens while the returned timer runs:
+        /// handler gets the form and the text of its labels, and closes it.
+        /// </summary>
+        public static Timer AnswerDialogs(Action<Form, string> handler)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f.Visible)
+                        handler(f, string.Join("\n", Texts(f)));
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static System.Collections.Generic.IEnumerable<string> Texts(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                if (child is Label) yield return child.Text;
+                foreach (var t in Texts(child)) yield return t;
+            }
+        }
+    }
+}
