@@ -43,6 +43,27 @@ namespace Remote_Operator.Tests
             throw new MissingFieldException(field);
         }
 
+        /// <summary>
+        /// Shows a main window as the program starts it and waits for its PLC views. Under Mono the
+        /// first start in a new HOME says that folder permissions could not be set; that is closed.
+        /// </summary>
+        public static MainView StartMainView(string ur2FilePath = "", int views = 1)
+        {
+            var main = new MainView(ur2FilePath, false);
+            using (AnswerDialogs((form, text) => form.Close()))
+            {
+                main.Show();
+                if (!Pump(() => main.MdiChildren.Length == views)) throw new TimeoutException("no PLC view");
+            }
+            return main;
+        }
+
+        /// <summary>Clicks a tool of a toolbars manager the way its toolbar item does.</summary>
+        public static void Click(Form form, string manager, string key)
+        {
+            Call(Get<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(form, manager).Tools[key], "OnItemClick");
+        }
+
         public static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);

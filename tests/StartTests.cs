@@ -1,0 +1,202 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Win.UltraWinToolbars;
+using Unitronics.ComDriver;
+using Xunit;
+
+namespace Remote_Operator.Tests
+{
+    /// <summary>The start, the project files and the main window's own commands.</summary>
+    public class StartTests : IDisposable
+    {
+        readonly MainView main;
+        readonly string project = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ur2");
+        readonly List<string> questions = new List<string>();
+        Timer answers;
+
+        public StartTests()
+        {
+            main = TestUtil.StartMainView();
+        }
+
+        public void Dispose()
+        {
+            answers?.Dispose();
+            main.DirtyBit = false;
+            main.Close();
+            main.Dispose();
+            File.Delete(project);
+        }
+
+        UltraExplorerBarGroup plcs => TestUtil.Get<UltraExplorerBar>(main, "ultraExplorerBarLeftSide").Groups[0];
+
+        UltraToolbarsManager tools => TestUtil.Get<UltraToolbarsManager>(main, "ultraToolbarsManagerMain");
+
+        /// <summary>Message boxes met from now on are answered with the given button and recorded.</summary>
+        void answer(DialogResult result)
+        {
+            answers = TestUtil.AnswerDialogs((form, text) =>
+            {
+                questions.Add(form.Text);
+                form.DialogResult = result;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void StartShowsRemotePlcWithItsViewOpen()
+        {
+            Assert.Equal("Remote PLC", plcs.Items.Single().Text);
+            Assert.True(plcs.Items[0].Checked);
+            Assert.Equal("Remote PLC", main.MdiChildren.OfType<RemotePlcView>().Single().Text);
+            Assert.Equal("untitled - Remote Operator", main.Text);
+        }
+
+        [Fact]
+        public void NewSaveAsOpenRoundTripsAProjectWithTwoPlcs()
+        {
+            TestUtil.Click(main, "ultraToolbarsManagerLeftSide", "AddPLC");
+            answer(DialogResult.No);
+            TestUtil.Click(main, "ultraToolbarsManagerMain", "toolNew");
+            Assert.Single(questions); // the added PLC was a change
+            Assert.Single(plcs.Items);
+            TestUtil.Click(main, "ultraToolbarsManagerLeftSide", "AddPLC");
+            var second = (RemotePLC)plcs.Items[1].Tag;
+            second.Name = "Press";
+            second.Channel = new Ethernet { RemoteIP = "127.0.0.1", RemotePort = 20256, Protocol = EthProtocol.TCP };
+            second.NetworkID = 7;
+            second.PlcName = "LINE2";
+            second.BackColor = System.Drawing.Color.Red;
+            TestUtil.Call(main, "prvSave", project); // Save As with the file the dialog would give
+
+            Assert.False(main.DirtyBit);
+            Assert.Equal(Path.GetFileName(project) + " - Remote Operator", main.Text);
+            Assert.Equal(project, RecentsManager.GetRecents().First());
+            Assert.Equal(project, tools.Tools["Recent1"].Tag);
+
+            TestUtil.Click(main, "ultraToolbarsManagerMain", "toolNew");
+            Assert.Single(plcs.Items);
+            Assert.True((bool)TestUtil.Call(main, "prvOpen", project));
+            Assert.Equal(new[] { "Remote PLC", "Press" }, plcs.Items.Select(i => i.Text));
+            var loaded = (RemotePLC)plcs.Items[1].Tag;
+            var channel = Assert.IsType<Ethernet>(loaded.Channel);
+            Assert.Equal(20256, channel.RemotePort);
+            Assert.Equal(7, loaded.NetworkID);
+            Assert.Equal("LINE2", loaded.PlcName);
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), loaded.BackColor.ToArgb());
+            Assert.Equal(2, main.MdiChildren.Length); // both were open when saved
+        }
+
+        [Fact]
+        public void OpenReportsAMissingAndACorruptFile()
+        {
+            main.DirtyBit = false;
+            answer(DialogResult.OK);
+            Assert.False((bool)TestUtil.Call(main, "prvOpen", project));
+            File.WriteAllText(project, "<RemoteAccess2><RemotePLCs>");
+            Assert.False((bool)TestUtil.Call(main, "prvOpen", project));
+            Assert.Equal(new[] { "Cannot open selected file", "Cannot open selected file" }, questions);
+            Assert.Equal("Remote PLC", plcs.Items.Single().Text); // the project in hand stays
+        }
+
+        [Fact]
+        public void RecentListKeepsNineNewestFirstWithoutDuplicates()
+        {
+            for (int i = 0; i < 11; i++)
+                RecentsManager.AddRecent("p" + i + ".ur2");
+            RecentsManager.AddRecent("p5.ur2");
+            Assert.Equal(new[] { "p5", "p10", "p9", "p8", "p7", "p6", "p4", "p3", "p2" }.Select(p => p + ".ur2"), RecentsManager.GetRecents());
+            Assert.Equal("p5.ur2", tools.Tools["Recent1"].SharedProps.ToolTipText);
+            Assert.True(tools.Tools["Recent9"].SharedProps.Visible);
+        }
+
+        [Fact]
+        public void AddSelectRenameSetDefaultAndRemovePlcs()
+        {
+            TestUtil.Click(main, "ultraToolbarsManagerLeftSide", "AddPLC");
+            Assert.Equal(2, main.MdiChildren.Length);
+            plcs.Items[0].Checked = false;
+            main.MdiChildren.Last().Close();
+            Assert.True(TestUtil.Pump(() => main.MdiChildren.Length == 1));
+
+            plcs.CheckedItem = plcs.Items[1]; // selecting a PLC opens its view again
+            Assert.Equal(2, main.MdiChildren.Length);
+            plcs.Items[1].Text = "Mixer";
+            TestUtil.Call(main, "ultraExplorerBarLeftSide_ItemExitedEditMode", null, new ItemEventArgs(plcs.Items[1]));
+            Assert.Contains(main.MdiChildren, f => f.Text == "Mixer");
+
+            TestUtil.Call(main, "prvSetAsDefaultPLC");
+            Assert.True(((RemotePLC)plcs.Items[1].Tag).IsDefaultConnection);
+            Assert.False(((RemotePLC)plcs.Items[0].Tag).IsDefaultConnection);
+
+            TestUtil.Click(main, "ultraToolbarsManagerLeftSide", "RemovePLC");
+            Assert.Equal("Remote PLC", plcs.Items.Single().Text);
+            Assert.True(TestUtil.Pump(() => main.MdiChildren.Length == 1));
+        }
+
+        [Fact]
+        public void DockWindowsSwitchesTheLayoutCommands()
+        {
+            TestUtil.Click(main, "ultraToolbarsManagerMain", "toolDockWindows");
+            Assert.False(TestUtil.Get<Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager>(main, "ultraTabbedMdiManager1").Enabled);
+            Assert.True(tools.Tools["toolCascade"].SharedProps.Enabled);
+            main.DirtyBit = false;
+            TestUtil.Click(main, "ultraToolbarsManagerMain", "toolTileVertical");
+            Assert.True(main.DirtyBit);
+        }
+
+        [Fact]
+        public void RefreshIntervalIsSavedAndHandedToTheViews()
+        {
+            var combo = (ComboBoxTool)tools.Tools["RefreshInterval"];
+            combo.SelectedIndex = 2;
+            Assert.Equal(5000, Properties.Settings.Default.AutoRefreshInterval);
+            Properties.Settings.Default.Reload();
+            Assert.Equal(5000, Properties.Settings.Default.AutoRefreshInterval);
+            combo.SelectedIndex = 1;
+        }
+
+        [Fact]
+        public void ExitAsksToSaveAChangedProject()
+        {
+            main.DirtyBit = true;
+            answer(DialogResult.Cancel);
+            TestUtil.Click(main, "ultraToolbarsManagerMain", "toolExit");
+            Assert.Single(questions);
+            Assert.True(main.Visible);
+        }
+
+        [Fact]
+        public void HelpFileShipsBesideTheProgram()
+        {
+            Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(typeof(MainView).Assembly.Location), "Remote Operator.chm")));
+        }
+
+        [Fact]
+        public void CommandLineOpensAProjectAndSetsVncMode()
+        {
+            main.DirtyBit = false;
+            TestUtil.Call(main, "prvSave", project);
+            MainView started = null;
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                started = Application.OpenForms.OfType<MainView>().FirstOrDefault(f => f != main);
+                if (started != null && started.MdiChildren.Length == 1)
+                {
+                    closer.Stop();
+                    started.DirtyBit = false;
+                    started.Close();
+                }
+            };
+            closer.Start();
+            TestUtil.Call(typeof(Program), "Main", (object)new[] { "/o=" + project, "/vncmode=true" });
+            Assert.Equal(Path.GetFileName(project) + " - Remote Operator", started.Text);
+            Assert.True(Properties.Settings.Default.RdpVncMode);
+        }
+    }
+}
