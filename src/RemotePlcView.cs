@@ -724,6 +724,72 @@ namespace Remote_Operator
         }
 
         /// <summary>
+        /// Connects to the PLC (or reuses the open channel) and starts the display. A failure shows its
+        /// message and, with Reconnect On Error, starts the countdown.
+        /// </summary>
+        private void connectAndRun()
+        {
+            try
+            {
+                remoteDisplay.Plc = RemotePLC.PLC;
+                remoteDisplay.Run();
+                isRunning = true;
+                ultraDockManager1.UnpinAll();
+            }
+            catch (Exception ex)
+            {
+                connectFailed(ex);
+            }
+        }
+
+        /// <summary>
+        /// As connectAndRun, without blocking the window while connecting. RunAsync has already switched
+        /// the toolbar to running state and passes true; a reconnect passes false and the switch is
+        /// made here.
+        /// </summary>
+        private async Task connectAndRunAsync(bool toolbarSwitched = false)
+        {
+            if (!toolbarSwitched)
+            {
+                this.ultraToolbarsManager1.Tools["toolCommunicationSettings"].SharedProps.Enabled = false;
+                this.ultraToolbarsManager1.Tools["toolCacheFile"].SharedProps.Enabled = false;
+                this.ultraToolbarsManager1.Tools["toolFullScreenMode"].SharedProps.Enabled = true;
+                this.ultraToolbarsManager1.Tools["toolCopyPictureToClipboard"].SharedProps.Enabled = true;
+                this.ultraToolbarsManager1.Tools["toolSavePictureToDisk"].SharedProps.Enabled = true;
+                this.ultraToolbarsManager1.Tools["toolPrintPicture"].SharedProps.Enabled = true;
+            }
+
+            try
+            {
+                remoteDisplay.Plc = await RemotePLC.GetPLCAsync();
+                remoteDisplay.Run();
+                isRunning = true;
+                ultraDockManager1.UnpinAll();
+            }
+            catch (Exception ex)
+            {
+                connectFailed(ex);
+            }
+        }
+
+        /// <summary>
+        /// Shows the error as remoteDisplay_OnStop does, kept in _error for the countdown text.
+        /// </summary>
+        private void connectFailed(Exception ex)
+        {
+            isRunning = false;
+            lbException.Visible = true;
+            lbException.Text = ex.Message;
+            _error = ex.Message;
+
+            if (ReconnectOnError)
+            {
+                _reconnectOnErrorCountdown = 5;
+                _reconnectOnErrorTimer.Start();
+            }
+        }
+
+        /// <summary>
         /// Reverses Run: it stops reconnect attempts and the display, releases the listener port,
         /// restores the idle toolbar state (settings and cache enabled, picture tools disabled),
         /// clears the last frame and re-pins the dock panes.
