@@ -1,0 +1,162 @@
+// Stand-in for the Infragistics.Win control library, built on Windows Forms: label, group box,
+// status bar, dock manager and tabbed MDI manager as plain controls and components.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.Misc
+{
+    public enum GroupBoxViewStyle { Default, Office2007 }
+
+    public class UltraLabel : Label
+    {
+        private Appearance m_Appearance = new Appearance();
+
+        public Appearance Appearance
+        {
+            get { return m_Appearance; }
+            set { m_Appearance = value; value.ApplyTo(this); }
+        }
+    }
+
+    public class UltraGroupBox : GroupBox, ISupportInitialize
+    {
+        public GroupBoxViewStyle ViewStyle { get; set; }
+
+        public void BeginInit() { }
+
+        public void EndInit() { }
+    }
+}
+
+namespace Infragistics.Win.UltraWinStatusBar
+{
+    public enum ViewStyle { Default, Office2007 }
+
+    /// <summary>A label docked at the bottom showing Text.</summary>
+    public class UltraStatusBar : Misc.UltraLabel
+    {
+        public UltraStatusBar()
+        {
+            this.Dock = DockStyle.Bottom;
+            this.TextAlign = ContentAlignment.MiddleLeft;
+            this.BackColor = Color.FromArgb(83, 83, 83);
+            this.ForeColor = Color.White;
+        }
+
+        public DefaultableBoolean SizeGripVisible { get; set; }
+        public ViewStyle ViewStyle { get; set; }
+        public bool WrapText { get; set; }
+    }
+}
+
+namespace Infragistics.Win.UltraWinTabbedMdi
+{
+    public enum ViewStyle { Default, Office2007 }
+
+    public class UltraTabbedMdiManager : Component, ISupportInitialize
+    {
+        public UltraTabbedMdiManager(IContainer container)
+        {
+            container.Add(this);
+        }
+
+        public bool Enabled { get; set; } = true;
+        public Form MdiParent { get; set; }
+        public ViewStyle ViewStyle { get; set; }
+
+        public void BeginInit() { }
+
+        public void EndInit() { }
+    }
+}
+
+namespace Infragistics.Win.UltraWinDock
+{
+    public enum DockedLocation { Floating, DockedLeft, DockedRight, DockedTop, DockedBottom }
+    public enum WindowStyle { Default, Office2007 }
+    public enum CaptionStyle { Default, Office2007 }
+
+    public class DockablePaneBase
+    {
+        public Size Size { get; set; }
+        public string Text { get; set; }
+    }
+
+    public class DockableControlPane : DockablePaneBase
+    {
+        public DockableControlPane(Guid id, Guid parentId, int parentIndex, Guid groupId, int groupIndex) { }
+
+        public Control Control { get; set; }
+        public Rectangle OriginalControlBounds { get; set; }
+    }
+
+    public class DockAreaPane : DockablePaneBase
+    {
+        public DockAreaPane(DockedLocation location, Guid id) { }
+
+        public SimpleCollection<DockablePaneBase> Panes { get; } = new SimpleCollection<DockablePaneBase>();
+    }
+
+    /// <summary>Leaves the panes where the designer put them, each filling its window.</summary>
+    public class UltraDockManager : Component, ISupportInitialize
+    {
+        public UltraDockManager(IContainer container)
+        {
+            container.Add(this);
+        }
+
+        public SimpleCollection<DockAreaPane> DockAreas { get; } = new SimpleCollection<DockAreaPane>();
+        public Control HostControl { get; set; }
+        public bool ShowCloseButton { get; set; }
+        public WindowStyle WindowStyle { get; set; }
+        public CaptionStyle CaptionStyle { get; set; }
+
+        public void PinAll() { }
+
+        public void UnpinAll() { }
+
+        public void BeginInit() { }
+
+        public void EndInit()
+        {
+            foreach (DockAreaPane area in this.DockAreas.m_List)
+            {
+                foreach (DockablePaneBase pane in area.Panes.m_List)
+                {
+                    Control control = (pane as DockableControlPane)?.Control;
+                    if (control != null)
+                    {
+                        control.Dock = DockStyle.Fill;
+                    }
+                }
+            }
+        }
+    }
+
+    public class UnpinnedTabArea : Control
+    {
+        public UltraDockManager Owner { get; set; }
+    }
+
+    public class AutoHideControl : Control
+    {
+        public UltraDockManager Owner { get; set; }
+    }
+
+    public class WindowDockingArea : Panel
+    {
+        public UltraDockManager Owner { get; set; }
+    }
+
+    public class DockableWindow : Panel
+    {
+        public DockableWindow()
+        {
+            this.Dock = DockStyle.Fill;
+        }
+
+        public UltraDockManager Owner { get; set; }
+    }
+}
