@@ -177,11 +177,12 @@ namespace Remote_Operator.Tests
         }
 
         [Fact]
-        public void CommandLineOpensAProjectAndSetsVncMode()
+        public void CommandLineOpensAndRunsAProjectAndSetsVncMode()
         {
-            main.DirtyBit = false;
+            ((RemotePLC)plcs.Items[0].Tag).Channel = new Ethernet("127.0.0.1", TestUtil.FreePort(), EthProtocol.TCP, 1, 1000);
             TestUtil.Call(main, "prvSave", project);
             MainView started = null;
+            bool online = false;
             var closer = new Timer { Interval = 200 };
             closer.Tick += (s, e) =>
             {
@@ -189,12 +190,14 @@ namespace Remote_Operator.Tests
                 if (started != null && started.MdiChildren.Length == 1)
                 {
                     closer.Stop();
+                    online = started.Online;
                     started.DirtyBit = false;
                     started.Close();
                 }
             };
             closer.Start();
-            TestUtil.Call(typeof(Program), "Main", (object)new[] { "/o=" + project, "/vncmode=true" });
+            TestUtil.Call(typeof(Program), "Main", (object)new[] { "/o=" + project, "/autorun=true", "/vncmode=true" });
+            Assert.True(online);
             Assert.Equal(Path.GetFileName(project) + " - Remote Operator", started.Text);
             Assert.True(Properties.Settings.Default.RdpVncMode);
         }
