@@ -150,6 +150,31 @@ namespace Remote_Operator.Tests
         }
 
         [Fact]
+        public void ShowKeysColourAndForcedRefreshChangeTheView()
+        {
+            int port = TestUtil.FreePort();
+            simulator("--port " + port);
+            RemotePlcView view = pointAt(0, port, "");
+            view.remoteDisplay.ViewMode = Unitronics.RemoteOperator.en_ViewMode.SCREEN;
+            run();
+            Assert.True(TestUtil.Pump(() => view.remoteDisplay.BackgroundImage != null));
+            Size screen = view.remoteDisplay.BackgroundImage.Size;
+
+            TestUtil.Click(view, "ultraToolbarsManager1", "toolShowKeys");
+            Assert.Equal(Unitronics.RemoteOperator.en_ViewMode.KEYPAD, view.RemotePLC.ViewMode);
+            Assert.True(TestUtil.Pump(() => view.remoteDisplay.BackgroundImage.Height > screen.Height), "no keys shown");
+
+            var tools = TestUtil.Get<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(view, "ultraToolbarsManager1");
+            var picker = (Infragistics.Win.UltraWinToolbars.PopupColorPickerTool)tools.Tools["toolBackgroundColor"];
+            picker.SelectedColor = Color.Red;
+            TestUtil.Call(tools, "OnToolValueChanged", picker); // as the colour dialog's OK does
+            Assert.Equal(Color.Red, view.remoteDisplay.BackColor);
+            ((Infragistics.Win.UltraWinToolbars.ComboBoxTool)tools.Tools["toolAutoRefresh"]).SelectedIndex = 1;
+            Assert.Equal(10000, view.RemotePLC.AutoRefreshInterval);
+            Assert.True(TestUtil.Get<Timer>(view, "timerAutoRefresh").Enabled);
+        }
+
+        [Fact]
         public void SavePictureWritesTheFormatItsExtensionNames()
         {
             int port = TestUtil.FreePort();
