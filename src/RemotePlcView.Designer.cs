@@ -125,6 +125,7 @@ namespace Remote_Operator
             // 
             this.remoteDisplay.BackColor = System.Drawing.SystemColors.ControlLightLight;
             this.remoteDisplay.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.remoteDisplay.ContextMenuStrip = this.contextMenuStrip1;
             this.remoteDisplay.Dock = System.Windows.Forms.DockStyle.Fill;
             this.remoteDisplay.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
             this.remoteDisplay.Location = new System.Drawing.Point(3, 23);
