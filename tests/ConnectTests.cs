@@ -19,13 +19,7 @@ namespace Remote_Operator.Tests
 
         public ConnectTests()
         {
-            _main = new MainView("", false);
-            // Mono cannot set the folders' access rules at the first start, and says so in a message box.
-            using (TestUtil.AnswerDialogs((dialog, text) => dialog.Close()))
-            {
-                _main.Show();
-                Assert.True(TestUtil.Pump(() => _main.MdiChildren.Length > 0), "no view opened");
-            }
+            _main = TestUtil.StartMainView();
         }
 
         public void Dispose()
@@ -35,9 +29,7 @@ namespace Remote_Operator.Tests
             {
                 kill(simulator);
             }
-            _main.DirtyBit = false;
-            _main.Close();
-            _main.Dispose();
+            TestUtil.Close(_main);
         }
 
         [Fact]

@@ -26,9 +26,7 @@ namespace Remote_Operator.Tests
         public void Dispose()
         {
             answers?.Dispose();
-            main.DirtyBit = false;
-            main.Close();
-            main.Dispose();
+            TestUtil.Close(main);
             File.Delete(project);
         }
 

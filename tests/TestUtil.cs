@@ -47,15 +47,23 @@ namespace Remote_Operator.Tests
         /// Shows a main window as the program starts it and waits for its PLC views. Under Mono the
         /// first start in a new HOME says that folder permissions could not be set; that is closed.
         /// </summary>
-        public static MainView StartMainView(string ur2FilePath = "", int views = 1)
+        public static MainView StartMainView()
         {
-            var main = new MainView(ur2FilePath, false);
+            var main = new MainView("", false);
             using (AnswerDialogs((form, text) => form.Close()))
             {
                 main.Show();
-                if (!Pump(() => main.MdiChildren.Length == views)) throw new TimeoutException("no PLC view");
+                if (!Pump(() => main.MdiChildren.Length == 1)) throw new TimeoutException("no PLC view");
             }
             return main;
+        }
+
+        /// <summary>Closes a main window without the question about saving.</summary>
+        public static void Close(MainView main)
+        {
+            main.DirtyBit = false;
+            main.Close();
+            main.Dispose();
         }
 
         /// <summary>Clicks a tool of a toolbars manager the way its toolbar item does.</summary>

@@ -13,35 +13,12 @@ namespace Remote_Operator.Tests
     /// <summary>The program's own windows as the main window and the views open them.</summary>
     public class WindowsTests
     {
-        static MainView open()
-        {
-            var main = new MainView("", false);
-            using (TestUtil.AnswerDialogs((form, text) => form.Close())) // any message the start shows
-            {
-                main.Show();
-                Assert.True(TestUtil.Pump(() => main.MdiChildren.Length == 1));
-            }
-            return main;
-        }
-
-        static void close(MainView main)
-        {
-            main.DirtyBit = false;
-            main.Close();
-            main.Dispose();
-        }
-
-        static void click(Form form, string manager, string key)
-        {
-            TestUtil.Call(TestUtil.Get<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(form, manager).Tools[key], "OnItemClick");
-        }
-
         [Fact]
         public void StartupSettingsOpenTheChosenProjectAtTheNextStart()
         {
             string project = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ur2");
             new ProjectSerialization { RemotePLCs = new List<RemotePLC> { new RemotePLC { Name = "Chosen", IsOpened = true } } }.Save(project);
-            MainView main = open();
+            MainView main = TestUtil.StartMainView();
             try
             {
                 using (TestUtil.AnswerDialogs((form, text) =>
@@ -51,18 +28,18 @@ namespace Remote_Operator.Tests
                     TestUtil.Get<Button>(form, "buttonOK").PerformClick();
                 }))
                 {
-                    click(main, "ultraToolbarsManagerMain", "toolStartup");
+                    TestUtil.Click(main, "ultraToolbarsManagerMain", "toolStartup");
                 }
-                close(main);
+                TestUtil.Close(main);
 
                 Settings.Default.Reload(); // what the next start reads
-                main = open();
+                main = TestUtil.StartMainView();
                 Assert.Equal(Path.GetFileName(project) + " - Remote Operator", main.Text);
                 Assert.Equal("Chosen", main.MdiChildren.Single().Text);
             }
             finally
             {
-                close(main);
+                TestUtil.Close(main);
                 Settings.Default.Reset();
                 File.Delete(project);
             }
@@ -71,7 +48,7 @@ namespace Remote_Operator.Tests
         [Fact]
         public void CommunicationSettingsReachTheStatusBarAndRefuseAMalformedAddress()
         {
-            MainView main = open();
+            MainView main = TestUtil.StartMainView();
             try
             {
                 var view = (RemotePlcView)main.MdiChildren.Single();
@@ -95,7 +72,7 @@ namespace Remote_Operator.Tests
                     }
                 }))
                 {
-                    click(view, "ultraToolbarsManager1", "toolCommunicationSettings");
+                    TestUtil.Click(view, "ultraToolbarsManager1", "toolCommunicationSettings");
                 }
                 Assert.Equal(3, step);
                 Assert.Equal("Ethernet (Call, TCP): 127.0.0.1:20256, Unit ID:5, PLC Name: 'PANEL'", TestUtil.Get<Control>(view, "ultraStatusBar1").Text);
@@ -103,20 +80,20 @@ namespace Remote_Operator.Tests
             }
             finally
             {
-                close(main);
+                TestUtil.Close(main);
             }
         }
 
         [Fact]
         public void FullScreenTakesTheDisplayAndEscapeGivesItBack()
         {
-            MainView main = open();
+            MainView main = TestUtil.StartMainView();
             try
             {
                 var view = (RemotePlcView)main.MdiChildren.Single();
                 Control display = view.getRemoteDisplay();
                 Control home = display.Parent;
-                click(view, "ultraToolbarsManager1", "toolFullScreenMode");
+                TestUtil.Click(view, "ultraToolbarsManager1", "toolFullScreenMode");
                 FullScreenModeView full = Application.OpenForms.OfType<FullScreenModeView>().Single();
                 Assert.Same(full, display.Parent);
                 Assert.Same(full, view.getExceptionLabel().Parent);
@@ -130,7 +107,7 @@ namespace Remote_Operator.Tests
             }
             finally
             {
-                close(main);
+                TestUtil.Close(main);
             }
         }
 
@@ -140,7 +117,7 @@ namespace Remote_Operator.Tests
             int port = TestUtil.FreePort();
             string urc = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".urc");
             string imported = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Kestrelsoft", "Remote Operator", "Resources", "Cache Files", Path.GetFileName(urc));
-            MainView main = open();
+            MainView main = TestUtil.StartMainView();
             Process simulator = null;
             try
             {
@@ -170,7 +147,7 @@ namespace Remote_Operator.Tests
                 }))
                 {
                     // No PLC yet: the failure is shown and nothing is written.
-                    click(view, "ultraToolbarsManager1", "toolCreateCacheFile");
+                    TestUtil.Click(view, "ultraToolbarsManager1", "toolCreateCacheFile");
                     Assert.Equal(new[] { false }, results);
                     Assert.Equal(1, messages);
                     Assert.False(File.Exists(urc));
@@ -178,7 +155,7 @@ namespace Remote_Operator.Tests
                     simulator = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PlcSimulator.exe") + "\" --name PANEL --port " + port)
                     { UseShellExecute = false, RedirectStandardOutput = true });
                     Assert.Contains("listening", simulator.StandardOutput.ReadLine());
-                    click(view, "ultraToolbarsManager1", "toolCreateCacheFile");
+                    TestUtil.Click(view, "ultraToolbarsManager1", "toolCreateCacheFile");
                 }
                 Assert.Equal(new[] { false, true }, results);
                 Assert.Equal(1, messages);
@@ -187,7 +164,7 @@ namespace Remote_Operator.Tests
             }
             finally
             {
-                close(main);
+                TestUtil.Close(main);
                 if (simulator != null) simulator.Kill();
                 File.Delete(urc);
                 File.Delete(imported);
