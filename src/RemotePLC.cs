@@ -175,7 +175,7 @@ namespace Remote_Operator
         public event EventHandler OnSetDirtyBit;
 
         /// <summary>
-        /// Creates the view on the first call and only focuses it afterwards.
+        /// Creates the view on the first call and only activates it afterwards.
         /// </summary>
         internal void Show(MainView mainView, bool reconnectOnError, bool isConnectionFromURL)
         {
@@ -213,7 +213,7 @@ namespace Remote_Operator
             }
             else
             {
-                _RemotePlcView.Focus();
+                _RemotePlcView.Activate();
             }
         }
 
@@ -229,11 +229,12 @@ namespace Remote_Operator
 
         internal void Rename(string newName)
         {
-            // Sets the field directly, so OnRemotePlcNameChanged is not raised; the view must
-            // exist, and the project is marked dirty only for a real change.
+            // Sets the field directly, so OnRemotePlcNameChanged is not raised; an open view takes
+            // the new title (a closed one takes it when it opens), and the project is marked dirty
+            // only for a real change.
             string oldName = _Name;
             _Name = newName;
-            _RemotePlcView.Rename();
+            if (_RemotePlcView != null) _RemotePlcView.Rename();
             if(oldName != newName)
                 SetDirtyBit();
         }

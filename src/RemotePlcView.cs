@@ -784,8 +784,13 @@ namespace Remote_Operator
 
             if (ReconnectOnError)
             {
-                _reconnectOnErrorCountdown = 5;
-                _reconnectOnErrorTimer.Start();
+                // Started once this message is done, so that a failed reconnect's countdown also
+                // starts at 5: _reconnectOnErrorTimer_Tick counts down after its reconnect call.
+                BeginInvoke(new Action(() =>
+                {
+                    _reconnectOnErrorCountdown = 5;
+                    _reconnectOnErrorTimer.Start();
+                }));
             }
         }
 

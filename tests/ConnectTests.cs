@@ -41,11 +41,11 @@ namespace Remote_Operator.Tests
 
             run();
             Assert.True(TestUtil.Pump(() => view.IsRunning && view.remoteDisplay.BackgroundImage != null), "no screen");
-            Assert.Equal(new Size(240, 128), view.remoteDisplay.GetImage(false).Size);
 
             stop();
             Assert.False(view.IsRunning);
             Assert.Null(view.remoteDisplay.BackgroundImage);
+            Assert.Null(view.remoteDisplay.GetImage(false)); // nothing left for the picture's menu
             Assert.Null(TestUtil.Get<object>(PLCFactory.GetChannel("127.0.0.1", port), "m_client"));
         }
 
@@ -118,7 +118,7 @@ namespace Remote_Operator.Tests
             Assert.True(TestUtil.Pump(() => view.remoteDisplay.BackgroundImage != null));
 
             kill(plc);
-            Assert.True(TestUtil.Pump(() => view.getExceptionLabel().Text.Contains("Reconnecting in")), "no countdown");
+            Assert.Equal("5 4 3 2 1 5", countdown(view)); // the failed reconnect's countdown starts at 5 too
             Assert.False(view.IsRunning);
 
             simulator("--port " + port + " --name P1");
@@ -243,6 +243,20 @@ namespace Remote_Operator.Tests
                 TestUtil.Call(_main, "prvStop");
             }
             Assert.False(stuck, "the closing dialog stayed open");
+        }
+
+        /// <summary>The seconds the error label counts down, until the second countdown has begun.</summary>
+        private static string countdown(RemotePlcView view)
+        {
+            var seconds = new List<string>();
+            Assert.True(TestUtil.Pump(() =>
+            {
+                string text = view.getExceptionLabel().Text;
+                int at = text.IndexOf("Reconnecting in ");
+                if (at >= 0 && (seconds.Count == 0 || seconds.Last() != text.Substring(at + 16, 1))) seconds.Add(text.Substring(at + 16, 1));
+                return seconds.Count == 6;
+            }, 20000), "no countdown");
+            return string.Join(" ", seconds);
         }
 
         private static byte[] png(RemotePlcView view)

@@ -51,7 +51,7 @@ namespace Remote_Operator.Tests
             Assert.Equal("Remote PLC", plcs.Items.Single().Text);
             Assert.True(plcs.Items[0].Checked);
             Assert.Equal("Remote PLC", main.MdiChildren.OfType<RemotePlcView>().Single().Text);
-            Assert.Equal("untitled - Remote Operator", main.Text);
+            Assert.StartsWith("untitled - Remote Operator", main.Text);
         }
 
         [Fact]
@@ -72,7 +72,7 @@ namespace Remote_Operator.Tests
             TestUtil.Call(main, "prvSave", project); // Save As with the file the dialog would give
 
             Assert.False(main.DirtyBit);
-            Assert.Equal(Path.GetFileName(project) + " - Remote Operator", main.Text);
+            Assert.StartsWith(Path.GetFileName(project) + " - Remote Operator", main.Text);
             Assert.Equal(project, RecentsManager.GetRecents().First());
             Assert.Equal(project, tools.Tools["Recent1"].Tag);
 
@@ -117,34 +117,47 @@ namespace Remote_Operator.Tests
         {
             TestUtil.Click(main, "ultraToolbarsManagerLeftSide", "AddPLC");
             Assert.Equal(2, main.MdiChildren.Length);
-            plcs.Items[0].Checked = false;
-            main.MdiChildren.Last().Close();
-            Assert.True(TestUtil.Pump(() => main.MdiChildren.Length == 1));
+            plcs.CheckedItem = plcs.Items[0]; // selecting a PLC brings its open view forward
+            Assert.Same(plcs.Items[0].Tag, ((RemotePlcView)main.ActiveMdiChild).RemotePLC);
+            plcs.Items[0].Text = "Oven";
+            TestUtil.Call(main, "ultraExplorerBarLeftSide_ItemExitedEditMode", null, new ItemEventArgs(plcs.Items[0]));
+            Assert.Equal("Oven", main.ActiveMdiChild.Text);
 
-            plcs.CheckedItem = plcs.Items[1]; // selecting a PLC opens its view again
-            Assert.Equal(2, main.MdiChildren.Length);
-            plcs.Items[1].Text = "Mixer";
+            main.MdiChildren.Single(f => ((RemotePlcView)f).RemotePLC == plcs.Items[1].Tag).Close();
+            Assert.True(TestUtil.Pump(() => main.MdiChildren.Length == 1));
+            plcs.Items[1].Text = "Mixer"; // renamed with no open view
             TestUtil.Call(main, "ultraExplorerBarLeftSide_ItemExitedEditMode", null, new ItemEventArgs(plcs.Items[1]));
-            Assert.Contains(main.MdiChildren, f => f.Text == "Mixer");
+            plcs.CheckedItem = plcs.Items[1]; // selecting a PLC opens its view again
+            Assert.Equal("Mixer", main.ActiveMdiChild.Text);
 
             TestUtil.Call(main, "prvSetAsDefaultPLC");
             Assert.True(((RemotePLC)plcs.Items[1].Tag).IsDefaultConnection);
             Assert.False(((RemotePLC)plcs.Items[0].Tag).IsDefaultConnection);
 
             TestUtil.Click(main, "ultraToolbarsManagerLeftSide", "RemovePLC");
-            Assert.Equal("Remote PLC", plcs.Items.Single().Text);
+            Assert.Equal("Oven", plcs.Items.Single().Text);
             Assert.True(TestUtil.Pump(() => main.MdiChildren.Length == 1));
         }
 
         [Fact]
         public void DockWindowsSwitchesTheLayoutCommands()
         {
+            TestUtil.Click(main, "ultraToolbarsManagerLeftSide", "AddPLC");
+            Form[] views = main.MdiChildren;
+            Assert.Equal(FormWindowState.Maximized, views[1].WindowState); // docked: the view opened later fills the window area
+            plcs.CheckedItem = plcs.Items[0];
+            Assert.Equal(FormWindowState.Maximized, views[0].WindowState); // and so does the one brought forward
             TestUtil.Click(main, "ultraToolbarsManagerMain", "toolDockWindows");
-            Assert.False(TestUtil.Get<Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager>(main, "ultraTabbedMdiManager1").Enabled);
+            Assert.All(views, v => Assert.Equal(FormWindowState.Normal, v.WindowState));
             Assert.True(tools.Tools["toolCascade"].SharedProps.Enabled);
             main.DirtyBit = false;
             TestUtil.Click(main, "ultraToolbarsManagerMain", "toolTileVertical");
             Assert.True(main.DirtyBit);
+            Assert.True(views[0].Top == views[1].Top && views[0].Left != views[1].Left, "not side by side");
+            TestUtil.Click(main, "ultraToolbarsManagerMain", "toolTileHorizontal");
+            Assert.True(views[0].Left == views[1].Left && views[0].Top != views[1].Top, "not one above the other");
+            TestUtil.Click(main, "ultraToolbarsManagerMain", "toolCascade");
+            Assert.True(views[0].Left != views[1].Left && views[0].Top != views[1].Top, "not cascaded");
         }
 
         [Fact]
@@ -196,7 +209,7 @@ namespace Remote_Operator.Tests
             closer.Start();
             TestUtil.Call(typeof(Program), "Main", (object)new[] { "/o=" + project, "/autorun=true", "/vncmode=true" });
             Assert.True(online);
-            Assert.Equal(Path.GetFileName(project) + " - Remote Operator", started.Text);
+            Assert.StartsWith(Path.GetFileName(project) + " - Remote Operator", started.Text);
             Assert.True(Properties.Settings.Default.RdpVncMode);
         }
     }

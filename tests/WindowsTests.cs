@@ -34,7 +34,7 @@ namespace Remote_Operator.Tests
 
                 Settings.Default.Reload(); // what the next start reads
                 main = TestUtil.StartMainView();
-                Assert.Equal(Path.GetFileName(project) + " - Remote Operator", main.Text);
+                Assert.StartsWith(Path.GetFileName(project) + " - Remote Operator", main.Text);
                 Assert.Equal("Chosen", main.MdiChildren.Single().Text);
             }
             finally

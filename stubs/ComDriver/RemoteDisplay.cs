@@ -78,9 +78,11 @@ namespace Unitronics.RemoteOperator
             new Thread(() => work(session)) { IsBackground = true, Name = "RemoteDisplay" }.Start();
         }
 
-        /// <summary>OnStop follows once the request under way has ended.</summary>
+        /// <summary>Drops the last screen; OnStop follows once the request under way has ended.</summary>
         public void Stop()
         {
+            if (m_screen != null) m_screen.Dispose();
+            m_screen = null;
             Session session = m_session;
             if (session == null) return;
             m_session = null;
@@ -99,7 +101,7 @@ namespace Unitronics.RemoteOperator
             m_interval = Math.Max(10, milliseconds);
         }
 
-        /// <summary>A copy of the last screen, with the keys when asked; null before any.</summary>
+        /// <summary>A copy of the last screen, with the keys when asked; null before any and after Stop.</summary>
         public Bitmap GetImage(bool showKeypad)
         {
             return compose(showKeypad, false);

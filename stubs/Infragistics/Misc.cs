@@ -55,15 +55,45 @@ namespace Infragistics.Win.UltraWinTabbedMdi
 {
     public enum ViewStyle { Default, Office2007 }
 
+    /// <summary>
+    /// While enabled, the MdiParent's child windows are shown docked: each fills the window area
+    /// (maximised), also one opened or activated later; disabled, they are normal windows again.
+    /// </summary>
     public class UltraTabbedMdiManager : Component, ISupportInitialize
     {
+        private bool m_Enabled = true;
+        private Form m_MdiParent;
+
         public UltraTabbedMdiManager(IContainer container)
         {
             container.Add(this);
         }
 
-        public bool Enabled { get; set; } = true;
-        public Form MdiParent { get; set; }
+        public bool Enabled
+        {
+            get { return m_Enabled; }
+            set
+            {
+                m_Enabled = value;
+                if (m_MdiParent == null) return;
+                foreach (Form child in m_MdiParent.MdiChildren)
+                    child.WindowState = value ? FormWindowState.Maximized : FormWindowState.Normal;
+            }
+        }
+
+        public Form MdiParent
+        {
+            get { return m_MdiParent; }
+            set
+            {
+                m_MdiParent = value;
+                value.MdiChildActivate += (s, e) =>
+                {
+                    if (m_Enabled && value.ActiveMdiChild != null) value.ActiveMdiChild.WindowState = FormWindowState.Maximized;
+                };
+            }
+        }
+
         public ViewStyle ViewStyle { get; set; }
 
         public void BeginInit() { }
