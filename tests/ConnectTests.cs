@@ -142,7 +142,7 @@ namespace Remote_Operator.Tests
         }
 
         [Fact]
-        public void ShowKeysColourAndForcedRefreshChangeTheView()
+        public void ShowKeysColourInterpolationAndForcedRefreshChangeTheView()
         {
             int port = TestUtil.FreePort();
             simulator("--port " + port);
@@ -161,13 +161,19 @@ namespace Remote_Operator.Tests
             picker.SelectedColor = Color.Red;
             TestUtil.Call(tools, "OnToolValueChanged", picker); // as the colour dialog's OK does
             Assert.Equal(Color.Red, view.remoteDisplay.BackColor);
+            ((Infragistics.Win.UltraWinToolbars.ComboBoxTool)tools.Tools["toolInterpolationMode"]).SelectedIndex = 2;
+            Assert.Equal(System.Drawing.Drawing2D.InterpolationMode.High, view.remoteDisplay.InterpolationMode);
+            string project = Path.GetTempFileName();
+            TestUtil.Call(_main, "prvSave", project);
+            Assert.Contains("<InterpolationMode>High</InterpolationMode>", File.ReadAllText(project));
+            File.Delete(project);
             ((Infragistics.Win.UltraWinToolbars.ComboBoxTool)tools.Tools["toolAutoRefresh"]).SelectedIndex = 1;
             Assert.Equal(10000, view.RemotePLC.AutoRefreshInterval);
             Assert.True(TestUtil.Get<Timer>(view, "timerAutoRefresh").Enabled);
         }
 
         [Fact]
-        public void SavePictureWritesTheFormatItsExtensionNames()
+        public void CopyAndSavePictureFromTheToolbarAndThePicturesMenu()
         {
             int port = TestUtil.FreePort();
             simulator("--port " + port);
@@ -176,17 +182,16 @@ namespace Remote_Operator.Tests
             Assert.True(TestUtil.Pump(() => view.remoteDisplay.BackgroundImage != null));
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(folder);
+            var menu = TestUtil.Get<ContextMenuStrip>(view, "contextMenuStrip1");
+            Action<string> menuClick = item => TestUtil.Call(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(menu.Items[item])); // as a click in the menu does
 
-            foreach (var expected in new Dictionary<string, ImageFormat> { { "shot.jpg", ImageFormat.Jpeg }, { "shot.png", ImageFormat.Png }, { "shot", ImageFormat.Bmp } })
+            foreach (var expected in new Dictionary<string, ImageFormat> { { "shot.jpg", ImageFormat.Jpeg }, { "shot.png", ImageFormat.Png }, { "shot", ImageFormat.Bmp }, { "menu.png", ImageFormat.Png } })
             {
                 string file = Path.Combine(folder, expected.Key);
-                using (TestUtil.AnswerDialogs((dialog, text) =>
+                using (TestUtil.AnswerDialogs((dialog, text) => TestUtil.ChooseFile(dialog, file)))
                 {
-                    dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = file;
-                    dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-                }))
-                {
-                    TestUtil.Click(view, "ultraToolbarsManager1", "toolSavePictureToDisk");
+                    if (expected.Key == "menu.png") menuClick("savePicutreToDiskToolStripMenuItem");
+                    else TestUtil.Click(view, "ultraToolbarsManager1", "toolSavePictureToDisk");
                 }
                 string written = expected.Value == ImageFormat.Bmp ? file + ".bmp" : file;
                 using (Image image = Image.FromFile(written))
@@ -195,6 +200,14 @@ namespace Remote_Operator.Tests
                 }
             }
             Directory.Delete(folder, true);
+
+            // Mono's clipboard gives no image back to the process that set it, so only its presence is checked.
+            Clipboard.Clear();
+            TestUtil.Click(view, "ultraToolbarsManager1", "toolCopyPictureToClipboard");
+            Assert.True(Clipboard.ContainsImage());
+            Clipboard.Clear();
+            menuClick("copyPictureToClipboardToolStripMenuItem");
+            Assert.True(Clipboard.ContainsImage());
         }
 
         /// <summary>Starts the simulator; when listening, waits until it does.</summary>

@@ -78,7 +78,7 @@ namespace Remote_Operator.Tests
 
             TestUtil.Click(main, "ultraToolbarsManagerMain", "toolNew");
             Assert.Single(plcs.Items);
-            Assert.True((bool)TestUtil.Call(main, "prvOpen", project));
+            TestUtil.Click(main, "ultraToolbarsManagerMain", "Recent1"); // the recent list opens it
             Assert.Equal(new[] { "Remote PLC", "Press" }, plcs.Items.Select(i => i.Text));
             var loaded = (RemotePLC)plcs.Items[1].Tag;
             var channel = Assert.IsType<Ethernet>(loaded.Channel);
@@ -165,6 +165,7 @@ namespace Remote_Operator.Tests
         {
             var combo = (ComboBoxTool)tools.Tools["RefreshInterval"];
             combo.SelectedIndex = 2;
+            Assert.Equal(5000, TestUtil.Get<int>(((RemotePlcView)main.MdiChildren[0]).remoteDisplay, "m_interval"));
             Assert.Equal(5000, Properties.Settings.Default.AutoRefreshInterval);
             Properties.Settings.Default.Reload();
             Assert.Equal(5000, Properties.Settings.Default.AutoRefreshInterval);
@@ -182,9 +183,41 @@ namespace Remote_Operator.Tests
         }
 
         [Fact]
-        public void HelpFileShipsBesideTheProgram()
+        public void HelpOpensTheHelpFileBesideTheProgram()
         {
-            Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(typeof(MainView).Assembly.Location), "Remote Operator.chm")));
+            string viewer = Path.GetTempFileName(), given = Path.GetTempFileName();
+            File.WriteAllText(viewer, "#!/bin/sh\nprintf %s \"$1\" > '" + given + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer); // Mono's Help.ShowHelp starts it with the file
+            try
+            {
+                TestUtil.Click(main, "ultraToolbarsManagerMain", "toolHelp");
+                Assert.True(TestUtil.Pump(() => File.ReadAllText(given) != ""), "no viewer started");
+                Assert.Equal(Path.Combine(Application.StartupPath, "Remote Operator.chm"), File.ReadAllText(given));
+                Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(typeof(MainView).Assembly.Location), "Remote Operator.chm")));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", null);
+                File.Delete(viewer);
+                File.Delete(given);
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheNameAndVersionAndOkClosesIt()
+        {
+            var shown = new List<string>();
+            using (TestUtil.AnswerDialogs((form, text) =>
+            {
+                shown.Add(text);
+                if (shown.Count == 1) TestUtil.Get<Button>(form, "buttonOK").PerformClick();
+                else form.Close();
+            }))
+            {
+                TestUtil.Click(main, "ultraToolbarsManagerMain", "toolAbout");
+            }
+            Assert.Contains("Remote Operator\nVersion 2.0.0.0", shown.Single());
         }
 
         [Fact]

@@ -98,6 +98,13 @@ namespace Remote_Operator.Tests
             return timer;
         }
 
+        /// <summary>Answers Mono's open or save dialog with a file, as typing its name and pressing the button does.</summary>
+        public static void ChooseFile(Form dialog, string file)
+        {
+            dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = file;
+            dialog.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+        }
+
         static System.Collections.Generic.IEnumerable<string> Texts(Control c)
         {
             foreach (Control child in c.Controls)

@@ -161,6 +161,29 @@ namespace Remote_Operator.Tests
                 Assert.Equal(1, messages);
                 Assert.Contains("KEY F1", File.ReadAllText(urc));
                 Assert.Equal(File.ReadAllText(urc), File.ReadAllText(imported));
+
+                // Importing a file of a name already cached asks first: No keeps the cached file, Yes replaces it.
+                string cached = File.ReadAllText(imported);
+                File.WriteAllText(urc, "KEY F9\n");
+                foreach (DialogResult answer in new[] { DialogResult.No, DialogResult.Yes })
+                {
+                    int asked = 0;
+                    using (TestUtil.AnswerDialogs((form, text) =>
+                    {
+                        if (form.Controls.OfType<ComboBox>().Any()) TestUtil.ChooseFile(form, urc); // the file dialog
+                        else
+                        {
+                            asked++;
+                            form.DialogResult = answer;
+                            form.Close();
+                        }
+                    }))
+                    {
+                        TestUtil.Click(view, "ultraToolbarsManager1", "toolImportCacheFile");
+                    }
+                    Assert.Equal(1, asked);
+                    Assert.Equal(answer == DialogResult.Yes ? "KEY F9\n" : cached, File.ReadAllText(imported));
+                }
             }
             finally
             {
