@@ -158,6 +158,9 @@ namespace Remote_Operator.Tests
             Assert.True(views[0].Left == views[1].Left && views[0].Top != views[1].Top, "not one above the other");
             TestUtil.Click(main, "ultraToolbarsManagerMain", "toolCascade");
             Assert.True(views[0].Left != views[1].Left && views[0].Top != views[1].Top, "not cascaded");
+            TestUtil.Click(main, "ultraToolbarsManagerMain", "toolDockWindows"); // docked again
+            Assert.Equal(FormWindowState.Maximized, main.ActiveMdiChild.WindowState);
+            Assert.Same(plcs.CheckedItem.Tag, ((RemotePlcView)main.ActiveMdiChild).RemotePLC);
         }
 
         [Fact]

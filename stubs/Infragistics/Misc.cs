@@ -56,8 +56,8 @@ namespace Infragistics.Win.UltraWinTabbedMdi
     public enum ViewStyle { Default, Office2007 }
 
     /// <summary>
-    /// While enabled, the MdiParent's child windows are shown docked: each fills the window area
-    /// (maximised), also one opened or activated later; disabled, they are normal windows again.
+    /// While enabled, the MdiParent's child windows are shown docked: the active one fills the window
+    /// area (maximised), also one opened or activated later; disabled, they are normal windows again.
     /// </summary>
     public class UltraTabbedMdiManager : Component, ISupportInitialize
     {
@@ -76,8 +76,10 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             {
                 m_Enabled = value;
                 if (m_MdiParent == null) return;
+                // One child is maximised at a time, the active one; the others follow when activated.
+                if (value && m_MdiParent.ActiveMdiChild != null) m_MdiParent.ActiveMdiChild.WindowState = FormWindowState.Maximized;
                 foreach (Form child in m_MdiParent.MdiChildren)
-                    child.WindowState = value ? FormWindowState.Maximized : FormWindowState.Normal;
+                    if (!value && child.WindowState == FormWindowState.Maximized) child.WindowState = FormWindowState.Normal;
             }
         }
 
