@@ -75,11 +75,9 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             set
             {
                 m_Enabled = value;
-                if (m_MdiParent == null) return;
                 // One child is maximised at a time, the active one; the others follow when activated.
-                if (value && m_MdiParent.ActiveMdiChild != null) m_MdiParent.ActiveMdiChild.WindowState = FormWindowState.Maximized;
-                foreach (Form child in m_MdiParent.MdiChildren)
-                    if (!value && child.WindowState == FormWindowState.Maximized) child.WindowState = FormWindowState.Normal;
+                Form active = m_MdiParent?.ActiveMdiChild;
+                if (active != null) active.WindowState = value ? FormWindowState.Maximized : FormWindowState.Normal;
             }
         }
 
