@@ -788,6 +788,7 @@ namespace Remote_Operator
                 // starts at 5: _reconnectOnErrorTimer_Tick counts down after its reconnect call.
                 BeginInvoke(new Action(() =>
                 {
+                    if (!lbException.Visible) return; // Stop came in between
                     _reconnectOnErrorCountdown = 5;
                     _reconnectOnErrorTimer.Start();
                 }));
