@@ -743,22 +743,12 @@ namespace Remote_Operator
         }
 
         /// <summary>
-        /// As connectAndRun, without blocking the window while connecting. RunAsync has already switched
-        /// the toolbar to running state and passes true; a reconnect passes false and the switch is
-        /// made here.
+        /// As connectAndRun, without blocking the window while connecting. RunAsync passes true: it has
+        /// switched the toolbar to running state. A reconnect passes false; the toolbar is still in
+        /// running state then, since only Stop switches it back (and stops the countdown).
         /// </summary>
         private async Task connectAndRunAsync(bool toolbarSwitched = false)
         {
-            if (!toolbarSwitched)
-            {
-                this.ultraToolbarsManager1.Tools["toolCommunicationSettings"].SharedProps.Enabled = false;
-                this.ultraToolbarsManager1.Tools["toolCacheFile"].SharedProps.Enabled = false;
-                this.ultraToolbarsManager1.Tools["toolFullScreenMode"].SharedProps.Enabled = true;
-                this.ultraToolbarsManager1.Tools["toolCopyPictureToClipboard"].SharedProps.Enabled = true;
-                this.ultraToolbarsManager1.Tools["toolSavePictureToDisk"].SharedProps.Enabled = true;
-                this.ultraToolbarsManager1.Tools["toolPrintPicture"].SharedProps.Enabled = true;
-            }
-
             try
             {
                 remoteDisplay.Plc = await RemotePLC.GetPLCAsync();
