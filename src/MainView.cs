@@ -1245,7 +1245,7 @@ namespace Remote_Operator
             this.ultraToolbarsManagerMain.Tools["toolSave"].SharedProps.Enabled = !_Online && this.m_DirtyBit;
 
             this.ultraToolbarsManagerLeftSide.Tools["AddPLC"].SharedProps.Enabled = !_Online;
-            this.ultraToolbarsManagerLeftSide.Tools["RemovePLC"].SharedProps.Enabled = !_Online;
+            this.ultraToolbarsManagerLeftSide.Tools["RemovePLC"].SharedProps.Enabled = !_Online && this.ultraExplorerBarLeftSide.Groups[0].CheckedItem != null;
         }
         #endregion
 

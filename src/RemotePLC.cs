@@ -96,8 +96,8 @@ namespace Remote_Operator
 
             // ForceJazz applies only to the network channels; any other channel passes false.
             if (Channel is EthernetListener) return await PLCFactory.GetPLCAsync(Channel, this.NetworkID, ForceJazz);
-            if (Channel is Ethernet || Channel is ListenerClient) return await PLCFactory.GetPLCAsync(Channel, this.NetworkID, ForceJazz);
-            return await PLCFactory.GetPLCAsync(Channel, this.NetworkID, false);
+            if (Channel is Ethernet || Channel is ListenerClient) return await PLCFactory.GetPLCAsync(Channel, this.NetworkID, this.PlcName, ForceJazz);
+            return await PLCFactory.GetPLCAsync(Channel, this.NetworkID, this.PlcName, false);
 
         }
 

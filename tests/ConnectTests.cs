@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Unitronics.ComDriver;
 using Xunit;
@@ -103,6 +104,12 @@ namespace Remote_Operator.Tests
 
             simulator("--port " + port + " --name OTHER");
             run();
+            Assert.False(view.IsRunning);
+            Assert.Contains("'OTHER'", view.getExceptionLabel().Text);
+            stop();
+
+            Task running = (Task)TestUtil.Call(_main, "prvRunAsync"); // RUN of the secure link's window
+            Assert.True(TestUtil.Pump(() => running.IsCompleted));
             Assert.False(view.IsRunning);
             Assert.Contains("'OTHER'", view.getExceptionLabel().Text);
         }

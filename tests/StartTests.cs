@@ -137,6 +137,12 @@ namespace Remote_Operator.Tests
             TestUtil.Click(main, "ultraToolbarsManagerLeftSide", "RemovePLC");
             Assert.Equal("Oven", plcs.Items.Single().Text);
             Assert.True(TestUtil.Pump(() => main.MdiChildren.Length == 1));
+
+            TestUtil.Call(main, "prvRun");
+            main.MdiChildren.Single().Close(); // closing the last view while running stops, and no PLC is selected then
+            Assert.False(main.Online);
+            Assert.Null(plcs.CheckedItem);
+            Assert.False(TestUtil.Get<UltraToolbarsManager>(main, "ultraToolbarsManagerLeftSide").Tools["RemovePLC"].SharedProps.Enabled);
         }
 
         [Fact]
