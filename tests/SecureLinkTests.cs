@@ -159,6 +159,18 @@ namespace Remote_Operator.Tests
                 var failure = Assert.Throws<UniHTTPRequestException>(() => HTTPService.SendGetRequest<string[]>(url + "empty", "t", true));
                 Assert.Equal(url + "empty", failure.UniHTTPError.RequestDetails.URL);
                 Assert.NotNull(failure.InnerException);
+
+                string systemProxy = Environment.GetEnvironmentVariable("http_proxy");
+                Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + TestUtil.FreePort()); // Mono's system proxy, not there
+                try
+                {
+                    Assert.Throws<UniHTTPRequestException>(() => HTTPService.SendGetRequest<string[]>(url + "ok", "t", true));
+                    Assert.Equal(new[] { "x" }, HTTPService.RunRequest(HTTPService.SendGetRequest<string[]>(url + "ok", "t", false)));
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("http_proxy", systemProxy);
+                }
             }
         }
 

@@ -309,7 +309,7 @@ namespace Remote_Operator.HTTP
             HttpClient client = new HttpClient(new HttpClientHandler()
             {
                 Proxy = null,
-                UseProxy = true
+                UseProxy = useProxy
             }); //needs to be set before constructing HTTPClient
             client.BaseAddress = new Uri(url);
             // Every request asks for JSON by default.
