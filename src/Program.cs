@@ -123,10 +123,10 @@ namespace Remote_Operator
                 Properties.Settings.Default.RdpVncMode = true;
             }
 
-            SplashScreen.ShowSplashScreen("Remote Operator  " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
-
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+
+            SplashScreen.ShowSplashScreen("Remote Operator  " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
 
             // A valid launch link takes precedence, and /o and /autorun are then unused.
             if (string.IsNullOrEmpty(remoteConnectionURL))
