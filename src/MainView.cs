@@ -318,7 +318,7 @@ namespace Remote_Operator
                         DirectoryInfo dInfo = new DirectoryInfo(dir);
                         DirectorySecurity dSecurity = dInfo.GetAccessControl();
                         dSecurity.AddAccessRule(new FileSystemAccessRule(
-                            new SecurityIdentifier(WellKnownSidType.WorldSid, null),
+                            WindowsIdentity.GetCurrent().User,
                             FileSystemRights.FullControl,
                             InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit,
                         PropagationFlags.NoPropagateInherit,
