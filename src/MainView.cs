@@ -620,7 +620,7 @@ namespace Remote_Operator
                         _connectionManager.Disconnect();
                         await this.establishSecureConnection("https://" + dns + "/", deviceID, token, list.ToArray(), _loopbackAddress);
 
-                        return ci;
+                        return this._connectionManager.Connected ? ci : null;
                     }
                     else
                     {
