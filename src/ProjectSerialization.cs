@@ -30,19 +30,21 @@ namespace Remote_Operator
         {
             XmlSerializer xmlSerializer = new XmlSerializer(typeof(ProjectSerialization));
             // File.Create replaces the contents of an existing project file.
-            Stream stream = File.Create(filename);
-            xmlSerializer.Serialize(stream, this);
-            stream.Close();
+            using (Stream stream = File.Create(filename))
+            {
+                xmlSerializer.Serialize(stream, this);
+            }
         }
 
         public static ProjectSerialization Load(string filename)
         {
             // A missing or unreadable file throws here, and the exception reaches the caller.
-            FileStream stream = File.Open(filename, FileMode.Open);
-            XmlSerializer xmlSerializer = new XmlSerializer(typeof(ProjectSerialization));
-            ProjectSerialization deserializedObject = (ProjectSerialization)xmlSerializer.Deserialize(stream);
-            stream.Close();
-            return deserializedObject;
+            using (FileStream stream = File.Open(filename, FileMode.Open))
+            {
+                XmlSerializer xmlSerializer = new XmlSerializer(typeof(ProjectSerialization));
+                ProjectSerialization deserializedObject = (ProjectSerialization)xmlSerializer.Deserialize(stream);
+                return deserializedObject;
+            }
         }
     }
 }
