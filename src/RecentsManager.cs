@@ -56,7 +56,6 @@ namespace Remote_Operator
             {
                 XDocument doc = XDocument.Load(basePath + Path.DirectorySeparatorChar + RecentProjectsXML);
                 return doc.Element(xmlRecentRoot).Elements()
-                .Select(val => val)
                 .Select(e => e.Attribute(xmlPathAttribute).Value)
                 .Take(maxNumOfRecents)
                 .ToList()
