@@ -672,7 +672,7 @@ namespace Remote_Operator
                 this.ultraToolbarsManager1.Tools["toolCopyPictureToClipboard"].SharedProps.Enabled = true;
                 this.ultraToolbarsManager1.Tools["toolSavePictureToDisk"].SharedProps.Enabled = true;
                 this.ultraToolbarsManager1.Tools["toolPrintPicture"].SharedProps.Enabled = true;
-                await connectAndRunAsync(true);
+                await connectAndRunAsync();
             }
         }
 
@@ -743,11 +743,10 @@ namespace Remote_Operator
         }
 
         /// <summary>
-        /// As connectAndRun, without blocking the window while connecting. RunAsync passes true: it has
-        /// switched the toolbar to running state. A reconnect passes false; the toolbar is still in
-        /// running state then, since only Stop switches it back (and stops the countdown).
+        /// As connectAndRun, without blocking the window while connecting. The toolbar is already in
+        /// running state: RunAsync switches it, and only Stop switches it back (and stops the countdown).
         /// </summary>
-        private async Task connectAndRunAsync(bool toolbarSwitched = false)
+        private async Task connectAndRunAsync()
         {
             try
             {
